@@ -11,8 +11,8 @@ public class DoInsTests
 {
 	/// <summary>
 	/// Lays out root/app/updater/doIns.exe and root/app/MyMain.exe, zips a.txt and sub/b.txt (inside
-	/// the top folder Pkg, when given), runs the update with levelsUp and waits until it is installed.
-	/// Returns the folder that the files should land in.
+	/// the top folder Pkg, when given), runs the update with levelsUp and waits until the files stand
+	/// in target, a folder under root.
 	/// </summary>
 	[Theory]
 	[InlineData("Pkg", "", "app")]
