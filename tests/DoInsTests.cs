@@ -21,17 +21,14 @@ public class DoInsTests
 	public void InstallsTheZipsFilesAndCleansUp(string topFolder, string levelsUp, string target)
 	{
 		var root = Helpers.TempDir();
-		var updater = Path.Combine(root, "app", "updater");
+		var updater = LayOutUpdater(root);
 		var content = Path.Combine(root, "content");
-		Directory.CreateDirectory(updater);
 		Directory.CreateDirectory(Path.Combine(content, topFolder, "sub"));
 		File.WriteAllText(Path.Combine(content, topFolder, "a.txt"), "new a");
 		File.WriteAllText(Path.Combine(content, topFolder, "sub", "b.txt"), "new b");
 		var zip = Path.Combine(root, "update.zip");
 		ZipFile.CreateFromDirectory(content, zip);
-		File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "doIns.exe"), Path.Combine(updater, "doIns.exe"));
 		var main = Path.Combine(root, "app", "MyMain.exe");
-		File.WriteAllText(main, "");
 		var installed = Path.Combine(root, target);
 
 		using (var process = Helpers.Start(Path.Combine(updater, "doIns.exe"), "\"" + new Uri(zip).AbsoluteUri + "\" \"" + main + "\" " + levelsUp))
@@ -47,6 +44,33 @@ public class DoInsTests
 		Assert.Equal("new a", File.ReadAllText(Path.Combine(installed, "a.txt")));
 		Assert.Equal("new b", File.ReadAllText(Path.Combine(installed, "sub", "b.txt")));
 		Assert.False(File.Exists(Path.Combine(updater, "update.zip")));
+		Assert.False(Directory.Exists(Path.Combine(updater, "UNZIPPED")));
+	}
+
+	/// <summary>Lays out root/app/updater/doIns.exe and root/app/MyMain.exe; returns the updater's folder.</summary>
+	static string LayOutUpdater(string root)
+	{
+		var updater = Path.Combine(root, "app", "updater");
+		Directory.CreateDirectory(updater);
+		File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "doIns.exe"), Path.Combine(updater, "doIns.exe"));
+		File.WriteAllText(Path.Combine(root, "app", "MyMain.exe"), "");
+		return updater;
+	}
+
+	[Fact]
+	public void AFailedDownloadIsNotUnzipped()
+	{
+		var root = Helpers.TempDir();
+		var updater = LayOutUpdater(root);
+
+		var missing = new Uri(Path.Combine(root, "missing.zip")).AbsoluteUri;
+		using (var process = Helpers.Start(Path.Combine(updater, "doIns.exe"), "\"" + missing + "\" \"" + Path.Combine(root, "app", "MyMain.exe") + "\""))
+		{
+			// The download starts after about two seconds and fails at once.
+			Thread.Sleep(6000);
+			process.Kill();
+		}
+
 		Assert.False(Directory.Exists(Path.Combine(updater, "UNZIPPED")));
 	}
 

@@ -39,6 +39,9 @@ public class FileAsocciationsTests
 
 		Assert.Equal(101, Run("/U Test.Un x x .tua"));
 		Assert.Equal(2, Run("/u Test.Un x x .tua"));
+		Assert.Equal(100, Run("/R Test.Other d a .tub"));
+		Assert.Equal(2, Run("/U Test.Un x x .tub"));
+		Assert.Equal("Test.Other", Registry.GetValue(@"HKEY_CLASSES_ROOT\.tub", "", null));
 	}
 
 	[Theory]

@@ -14,6 +14,6 @@ public class XButtonTests
 
 		button.Text = "Save\n";
 		Assert.Equal("Save\n", button.TextLarge);
-		Assert.Equal("File", button.TextSmall);
+		Assert.Equal("", button.TextSmall);
 	}
 }

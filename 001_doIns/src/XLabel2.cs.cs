@@ -17,10 +17,19 @@ public class XLabel2 : Label
 		g.TextRenderingHint = TextRenderingHint.AntiAlias;
 		g.InterpolationMode = InterpolationMode.HighQualityBicubic;
 
-		if (Enabled)
-			g.DrawString(Text, Font, new SolidBrush(ForeColor), 0, 0);
-		else
-			g.DrawString(Text, Font, new SolidBrush( DisabledColor), 0, 0);
+		// The text stands where TextAlign puts it in the label, on one line as before.
+		using (var format = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip))
+		{
+			string align = TextAlign.ToString();
+			format.Alignment = align.EndsWith("Right") ? StringAlignment.Far : align.EndsWith("Center") ? StringAlignment.Center : StringAlignment.Near;
+			format.LineAlignment = align.StartsWith("Bottom") ? StringAlignment.Far : align.StartsWith("Middle") ? StringAlignment.Center : StringAlignment.Near;
+			if (Enabled)
+				using (var brush = new SolidBrush(ForeColor))
+					g.DrawString(Text, Font, brush, ClientRectangle, format);
+			else
+				using (var brush = new SolidBrush( DisabledColor))
+					g.DrawString(Text, Font, brush, ClientRectangle, format);
+		}
 	}
 
 

@@ -85,8 +85,9 @@ namespace FileAsocciations {
     /// <param name="Extension">File extension that represents the file type.</param>
     public static int UnregisterFileType(string fileType, string Extension = ".adi") {
       try {
+        // An extension that is missing or points to another ProgId is left alone and answers 2.
         using (RegistryKey cuKey = Registry.ClassesRoot.OpenSubKey(Extension)) {
-          if (cuKey == null)
+          if (cuKey == null || (cuKey.GetValue("") as string) != fileType)
             return 2;
         }
 

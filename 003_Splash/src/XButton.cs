@@ -257,8 +257,7 @@ public class XButton : Button
             string s = value;
 
             // Splits only at a newline that is not the last character. "Open\r\nFile" becomes
-            // "Open" and "File". "Open\n" goes whole into TextLarge, and TextSmall keeps its
-            // previous value.
+            // "Open" and "File". "Open\n" goes whole into TextLarge, and TextSmall is emptied.
             if ((s.IndexOf("\n") > -1) && (s.IndexOf("\n") < s.Length - 1))
             {
                 // The carriage returns are removed before the newline index is found again, so
@@ -270,6 +269,7 @@ public class XButton : Button
             else
             {
                 TextLarge = s;
+                TextSmall = "";
             }
 
             Invalidate();
@@ -351,7 +351,8 @@ public class XButton : Button
                         ClientRectangle.X + 1, ClientRectangle.Y + 1,
                         ClientRectangle.Width - 3, ClientRectangle.Height - 3);
 
-                    g.DrawPath(workspacePen, RoundedRectangle(workspaceRect, 5, 0));
+                    using (GraphicsPath workspacePath = RoundedRectangle(workspaceRect, 5, 0))
+                        g.DrawPath(workspacePen, workspacePath);
                 }
 
 
@@ -370,7 +371,8 @@ public class XButton : Button
                             ClientRectangle.X + 1, ClientRectangle.Y + 1,
                             ClientRectangle.Width - 3, ClientRectangle.Height - 3);
 
-                        g.DrawPath(workspacePen, RoundedRectangle(workspaceRect, 5, 0));
+                        using (GraphicsPath workspacePath = RoundedRectangle(workspaceRect, 5, 0))
+                            g.DrawPath(workspacePen, workspacePath);
                     }
                 }
 

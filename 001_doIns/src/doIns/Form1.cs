@@ -196,6 +196,12 @@ namespace doIns
 			this.BeginInvoke(new MethodInvoker(() =>
 			{
 				working = false;
+				if (e.Error != null && !cancel)
+				{
+					labelError.Visible = true;
+					lastError = lastError + e.Error.Message + "\r\n";
+					return;
+				}
 			label2.Text = getText(PLTexts.Pobrano, "Completed");
 				if (!cancel)
 					unzipFile();
@@ -227,9 +233,18 @@ namespace doIns
 			upFragment = PROCKI_min.addFolderSeparator(Path.GetDirectoryName(PROCKI_min.exePath));
 
 
+			try
+			{
 			if (Directory.Exists(dstFldr)) Directory.Delete(dstFldr,true);
 			if (!Directory.Exists(dstFldr)) Directory.CreateDirectory(dstFldr);
 			ZipFile.ExtractToDirectory(fullFileName, dstFldr);
+			}
+			catch (Exception ex)
+			{
+				labelError.Visible = true;
+				lastError = lastError + ex.Message + "\r\n";
+				return;
+			}
 
 			uF = dstFldr;
 			backgroundWorker1.RunWorkerAsync();
@@ -259,6 +274,7 @@ namespace doIns
 			{
 				backgroundWorker1.CancelAsync();
 				e.Cancel = true;
+				cancel = true;
 			}
 		}
 
@@ -416,7 +432,10 @@ namespace doIns
 			else
 			{
 				if (backgroundWorker1.IsBusy)
+				{
+					canceled = true;
 					backgroundWorker1.CancelAsync();
+				}
 				else
 					Close();
 			}
