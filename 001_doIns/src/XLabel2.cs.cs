@@ -23,12 +23,8 @@ public class XLabel2 : Label
 			string align = TextAlign.ToString();
 			format.Alignment = align.EndsWith("Right") ? StringAlignment.Far : align.EndsWith("Center") ? StringAlignment.Center : StringAlignment.Near;
 			format.LineAlignment = align.StartsWith("Bottom") ? StringAlignment.Far : align.StartsWith("Middle") ? StringAlignment.Center : StringAlignment.Near;
-			if (Enabled)
-				using (var brush = new SolidBrush(ForeColor))
-					g.DrawString(Text, Font, brush, ClientRectangle, format);
-			else
-				using (var brush = new SolidBrush( DisabledColor))
-					g.DrawString(Text, Font, brush, ClientRectangle, format);
+			using (var brush = new SolidBrush(Enabled ? ForeColor : DisabledColor))
+				g.DrawString(Text, Font, brush, ClientRectangle, format);
 		}
 	}
 
