@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using System.Net;
 using System.IO;
-using System.Windows.Forms;
 using System.Threading;
 using System.ComponentModel;
 
@@ -31,7 +30,7 @@ namespace doIns
 
 		volatile List<string> files = new List<string>();
 		WebClient client = new WebClient();
-		volatile string uF;
+		volatile string sourceFolder;
 		volatile string dstFldr;
 		volatile string upFragment;
 
@@ -58,7 +57,7 @@ namespace doIns
 				toFolder = Path.GetDirectoryName(PROCKI_min.exePath);
 				fullFileName = PROCKI_min.exePathB + fileName;
 			}
-			catch { };
+			catch { }
 
 			InitializeComponent();
 		}
@@ -177,14 +176,14 @@ namespace doIns
 			{
 				try
 				{
-					double bytesIn = double.Parse(e.BytesReceived.ToString());
-					double totalBytes = double.Parse(e.TotalBytesToReceive.ToString());
+					double bytesIn = e.BytesReceived;
+					double totalBytes = e.TotalBytesToReceive;
 					bytesIn = bytesIn / 1048576.00;
 					totalBytes = totalBytes / 1048576.00;
 					double percentage = (bytesIn / totalBytes) * 100;
 
 					label2.Text = getText(PLTexts.pobrano, "Downloaded") + " " + bytesIn.ToString("### ##0.00") + " " + getText(PLTexts.z, "of") + " " + totalBytes.ToString("### ##0.00") + " MB";
-					progressBar1.Value = int.Parse(Math.Truncate(percentage).ToString());
+					progressBar1.Value = (int)percentage;
 				}
 				catch { }
 			}));
@@ -215,7 +214,7 @@ namespace doIns
 		{
 
 			if (backgroundWorker1.IsBusy)
-			{ labelError.Visible = true; return; };
+			{ labelError.Visible = true; return; }
 
 			labelInstaling.Enabled = true;
 			progressBar2.Enabled = true;
@@ -246,7 +245,7 @@ namespace doIns
 				return;
 			}
 
-			uF = dstFldr;
+			sourceFolder = dstFldr;
 			backgroundWorker1.RunWorkerAsync();
 
 		}
@@ -294,23 +293,23 @@ namespace doIns
 			if (backgroundWorker1.CancellationPending) return;
 
 
-				if (Directory.Exists(uF))
+				if (Directory.Exists(sourceFolder))
 				{
 
-					var AllDirs = Directory.GetDirectories(uF);
-					var AllFiles = Directory.GetFiles(uF);
+					var AllDirs = Directory.GetDirectories(sourceFolder);
+					var AllFiles = Directory.GetFiles(sourceFolder);
 					if (AllDirs != null && AllDirs.Length==1)
 					{
 						if (AllFiles == null || AllFiles.Length == 0)
 						{
-							uF = AllDirs[0];
+							sourceFolder = AllDirs[0];
 						}
 					}
 
 					files.Clear();
-					getFiles(uF);
+					getFiles(sourceFolder);
 
-					uF = PROCKI_min.addFolderSeparator(uF);
+					sourceFolder = PROCKI_min.addFolderSeparator(sourceFolder);
 					current = 0;
 					total = files.Count;
 
@@ -323,10 +322,10 @@ namespace doIns
 							try
 							{
 								backgroundWorker1.ReportProgress(current);
-								var ddd = files[current].Replace(uF, "");
-								if (!string.IsNullOrEmpty(ddd))
+								var relativeName = files[current].Replace(sourceFolder, "");
+								if (!string.IsNullOrEmpty(relativeName))
 								{
-									var dstName = upFragment + ddd;
+									var dstName = upFragment + relativeName;
 									var dstDir = Path.GetDirectoryName(dstName);
 									if (!Directory.Exists(dstDir))
 										Directory.CreateDirectory(dstDir);
@@ -367,10 +366,10 @@ namespace doIns
 			var progr = e.ProgressPercentage;
 			if (progr >= 0)
 			{
-				var pr = (int)Math.Truncate((((double)progr) * 1) / (double)total * 100.0d);
+				var pr = (int)((double)progr / total * 100.0d);
 				label1.Text = progr.ToString("### ### ##0") + " of " + total.ToString("### ### ##0");
 
-				progressBar2.Value = (pr);
+				progressBar2.Value = pr;
 			}
 			else
 			{
@@ -420,7 +419,7 @@ namespace doIns
 				{
 					Process.Start(myProgramFile);
 				}
-				catch { };
+				catch { }
 				this.Close();
 				return;
 			}
