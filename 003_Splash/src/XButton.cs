@@ -235,8 +235,7 @@ public class XButton : Button
         get
         {
 
-            string add = "\r\n";
-            add = " ";
+            string add = " ";
             // Reading Text also turns null fields into empty strings, so the paint code only ever
             // sees empty, never null.
             if (textLarge == null) textLarge = "";
@@ -567,30 +566,30 @@ public class XButton : Button
         // Top left corner
         roundedRect.AddArc(boundingRect.X + margin,
           boundingRect.Y + margin,
-                (int)cornerRadius * 2,
-                 (int)cornerRadius * 2,
+                cornerRadius * 2,
+                 cornerRadius * 2,
                                 180, 90);
 
 
         // Top right corner
         roundedRect.AddArc(boundingRect.X + boundingRect.Width - margin - (cornerRadius * 2),
                            boundingRect.Y + margin,
-                               (int)cornerRadius * 2,
-                               (int)cornerRadius * 2, 270, 90);
+                               cornerRadius * 2,
+                               cornerRadius * 2, 270, 90);
 
         // Right bottom corner
         roundedRect.AddArc(boundingRect.X + boundingRect.Width -
              margin - (cornerRadius * 2),
               boundingRect.Y + boundingRect.Height - margin -
-              (cornerRadius * 2), (int)cornerRadius * 2,
-   (int)cornerRadius * 2, 0, 90);
+              (cornerRadius * 2), cornerRadius * 2,
+   cornerRadius * 2, 0, 90);
 
         // Left bottom corner
         roundedRect.AddArc(boundingRect.X + margin,
             boundingRect.Y + boundingRect.Height -
             margin - (cornerRadius * 2),
-            (int)cornerRadius * 2,
-            (int)cornerRadius * 2, 90, 90);
+            cornerRadius * 2,
+            cornerRadius * 2, 90, 90);
 
         roundedRect.CloseFigure(); // close the figure
 
