@@ -9,17 +9,17 @@ namespace FileAsocciations {
       // /U, or when no extensions remain after splitting.
       int returnValue = -105;
       if (args.Length > 4) {
-        string p1 = args[0].ToUpper();
-        string p2 = args[1];
-        string p3 = args[2];
-        string p4 = args[3];
+        string mode = args[0].ToUpper();
+        string fileType = args[1];
+        string description = args[2];
+        string appPath = args[3];
         // Empty entries are dropped, so ";;" or a trailing ';' adds no extension.
         string[] exts = args[4].Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
 
         for (int i = 0; i < exts.Length; i++) {
 
-          if (p1 == "/R") {
-            int result = RegisterFileType(p2, p3, p4, exts[i]);
+          if (mode == "/R") {
+            int result = RegisterFileType(fileType, description, appPath, exts[i]);
             // The first result always replaces the -105 sentinel; after that a nonzero result
             // replaces a different nonzero one, so a later code overrides an earlier one and a 0
             // is never overwritten.
@@ -29,8 +29,8 @@ namespace FileAsocciations {
 
           }
 
-          if (p1 == "/U") {
-            int result = UnregisterFileType(p2, exts[i]);
+          if (mode == "/U") {
+            int result = UnregisterFileType(fileType, exts[i]);
 
             if ((result != returnValue && result != 0 && returnValue != 0) || returnValue == -105) {
               returnValue = result;
@@ -47,19 +47,19 @@ namespace FileAsocciations {
     /// Registers a file type for a particular application.
     /// </summary>
     /// <param name="fileType">File type's ProgId.</param>
-    /// <param name="fileName">Description of the file type.</param>
+    /// <param name="description">Description of the file type.</param>
     /// <param name="AppPath">File path of the application that should be associated.</param>
     /// <param name="Extension">File extension that represents the file type.</param>
-    public static int RegisterFileType(string fileType, string fileName, string AppPath, string Extension = ".adi") {
+    public static int RegisterFileType(string fileType, string description, string AppPath, string Extension = ".adi") {
       try {
-        using (RegistryKey cuKey = Registry.ClassesRoot.OpenSubKey(Extension, /* Writable */ true)) {
-          if (cuKey != null) {
+        using (RegistryKey extensionKey = Registry.ClassesRoot.OpenSubKey(Extension, /* Writable */ true)) {
+          if (extensionKey != null) {
             // Returns 1 without rewriting the ProgId's description or open command when the
             // extension already points to this ProgId.
-            if ((cuKey.GetValue("") as string) == fileType) {
+            if ((extensionKey.GetValue("") as string) == fileType) {
               return 1;
             } else {
-              cuKey.SetValue("", fileType);
+              extensionKey.SetValue("", fileType);
             }
           } else {
             Registry.SetValue(@"HKEY_CLASSES_ROOT\" + Extension, "", fileType);
@@ -67,7 +67,7 @@ namespace FileAsocciations {
 
         }
 
-        Registry.SetValue(@"HKEY_CLASSES_ROOT\" + fileType, "", fileName);
+        Registry.SetValue(@"HKEY_CLASSES_ROOT\" + fileType, "", description);
 
         // The quoted "%1" passes the opened file's path as one argument even when it contains
         // spaces.
@@ -86,8 +86,8 @@ namespace FileAsocciations {
     public static int UnregisterFileType(string fileType, string Extension = ".adi") {
       try {
         // An extension that is missing or points to another ProgId is left alone and answers 2.
-        using (RegistryKey cuKey = Registry.ClassesRoot.OpenSubKey(Extension)) {
-          if (cuKey == null || (cuKey.GetValue("") as string) != fileType)
+        using (RegistryKey extensionKey = Registry.ClassesRoot.OpenSubKey(Extension)) {
+          if (extensionKey == null || (extensionKey.GetValue("") as string) != fileType)
             return 2;
         }
 
