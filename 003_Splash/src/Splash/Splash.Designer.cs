@@ -1,4 +1,3 @@
-using Splash;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
@@ -13,7 +12,7 @@ namespace Splash
         {
             if (disposing)
             {
-                if (components is object)
+                if (components != null)
                 {
                     components.Dispose();
                 }
